@@ -279,9 +279,8 @@ public class GUICallbacks : MonoBehaviour
 	
 	public void OnClickGPUseShield()
 	{
-		// UseShield runs before the tutorial check, so during a tutorial step other than 2 the
-		// item is consumed without the shield being applied.
-		if (PatternSystem.instance.loadingComplete && GameController.instace.GetPlayerController() != null && !GameController.instace.GetPlayerController().IsShieldActive() && ShopCharacter.instance.UseShield())
+		// The tutorial check runs before UseShield, so the item is only spent when the shield is applied.
+		if (PatternSystem.instance.loadingComplete && GameController.instace.GetPlayerController() != null && !GameController.instace.GetPlayerController().IsShieldActive() && (!GameController.instace.IsDoingTutorial() || GameController.instace.tutorialStep == 2) && ShopCharacter.instance.UseShield())
 		{
 			if (!GameController.instace.IsDoingTutorial() || GameController.instace.tutorialStep == 2)
 			{
@@ -392,8 +391,10 @@ public class GUICallbacks : MonoBehaviour
 		else
 		{
 			// The countdown is held while a purchase dialog is open, and every path that closes it
-			// without buying calls ResetSaveMe.
-			GameController.instace.PauseSaveMeCountDown();
+			// without buying calls ResetSaveMe. When not even the largest package covers the cost,
+			// no dialog opens and the countdown runs on.
+			if (GameData.LoadBill() + GameAttribute.gameAttribute.bill + ShopCharacter.instance.buyBillsAmount[ShopCharacter.instance.buyBillsAmount.Length - 1] >= GameController.instace.GetSaveMeCost())
+				GameController.instace.PauseSaveMeCountDown();
             int totalBills = GameData.LoadBill() + GameAttribute.gameAttribute.bill;
 			// This is how many bills the player is short, and it is shown in the dialog text.
 			int remain = GameController.instace.GetSaveMeCost() - totalBills;
@@ -401,8 +402,7 @@ public class GUICallbacks : MonoBehaviour
             String[] packages = new String[] { "com.alletro.cartoonsuperbike.bunchofnuts", "com.alletro.cartoonsuperbike.heapofnuts", "com.alletro.cartoonsuperbike.crateofnuts" };
 
 			// Packages are tried in array order and the loop stops at the first one that covers
-			// the cost, so only one dialog is offered. If none covers it, no dialog opens and the
-			// countdown stays paused.
+			// the cost, so only one dialog is offered. If none covers it, no dialog opens.
 			for (int i = 0; i < packages.Length; i++)
             {
                 // buyBillsAmount is indexed in the same order as packages, so the two arrays must
