@@ -280,9 +280,9 @@ public class GUICallbacks : MonoBehaviour
 	public void OnClickGPUseShield()
 	{
 		// The tutorial check runs before UseShield, so the item is only spent when the shield is applied.
-		if (PatternSystem.instance.loadingComplete && GameController.instace.GetPlayerController() != null && !GameController.instace.GetPlayerController().IsShieldActive() && (!GameController.instace.IsDoingTutorial() || GameController.instace.tutorialStep == 2) && ShopCharacter.instance.UseShield())
+		if (PatternSystem.instance.loadingComplete && GameController.instace.GetPlayerController() != null && !GameController.instace.GetPlayerController().IsShieldActive())
 		{
-			if (!GameController.instace.IsDoingTutorial() || GameController.instace.tutorialStep == 2)
+			if ((!GameController.instace.IsDoingTutorial() || GameController.instace.tutorialStep == 2) && ShopCharacter.instance.UseShield())
 			{
 				SoundManager.instance.PlayingSound("UseItem",false, new Vector3());
 				GUIControllerGP.instance.UseSingleUseItem2();
@@ -393,9 +393,9 @@ public class GUICallbacks : MonoBehaviour
 			// The countdown is held while a purchase dialog is open, and every path that closes it
 			// without buying calls ResetSaveMe. When not even the largest package covers the cost,
 			// no dialog opens and the countdown runs on.
-			if (GameData.LoadBill() + GameAttribute.gameAttribute.bill + ShopCharacter.instance.buyBillsAmount[ShopCharacter.instance.buyBillsAmount.Length - 1] >= GameController.instace.GetSaveMeCost())
-				GameController.instace.PauseSaveMeCountDown();
             int totalBills = GameData.LoadBill() + GameAttribute.gameAttribute.bill;
+			if (totalBills + ShopCharacter.instance.buyBillsAmount[ShopCharacter.instance.buyBillsAmount.Length - 1] >= GameController.instace.GetSaveMeCost())
+				GameController.instace.PauseSaveMeCountDown();
 			// This is how many bills the player is short, and it is shown in the dialog text.
 			int remain = GameController.instace.GetSaveMeCost() - totalBills;
 
