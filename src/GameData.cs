@@ -2,9 +2,9 @@ using UnityEngine;
 
 public static class GameData
 {
-	static bool LoadBool(string key, bool value)
+	static bool LoadBool(string key, bool defaultValue)
 	{
-		return PlayerPrefs.GetInt(key, value ? 1 : 0) == 1;
+		return PlayerPrefs.GetInt(key, defaultValue ? 1 : 0) == 1;
 	}
 
 	static void SaveBool(string key, bool value)

@@ -111,8 +111,8 @@ namespace UnityEngine
 	{
 		const string file = "PlayerPrefs.txt";
 		static Dictionary<string, string> values = File.Exists(file) ? File.ReadLines(file).Where(l => l.Contains('=')).Select(l => l.Split('=', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
-		public static int GetInt(string key, int value = 0) { return values.TryGetValue(key, out string saved) ? int.Parse(saved) : value; }
-		public static string GetString(string key, string value = "") { return values.GetValueOrDefault(key, value); }
+		public static int GetInt(string key, int defaultValue = 0) { return values.TryGetValue(key, out string saved) ? int.Parse(saved) : defaultValue; }
+		public static string GetString(string key, string defaultValue = "") { return values.GetValueOrDefault(key, defaultValue); }
 		public static void SetInt(string key, int value) { values[key] = value.ToString(); }
 		public static void SetString(string key, string value) { values[key] = value; }
 		public static void Save() { File.WriteAllLines(file, values.Select(p => p.Key + "=" + p.Value)); }
